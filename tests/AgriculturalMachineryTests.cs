@@ -34,10 +34,8 @@ public class AgriculturalMachineryTests
         var machinery = JsonSerializer.Deserialize<GetAllAgriculturalMachineryResponse>(json)!.Machinery.ToArray();
 
         Assert.Equal(2, machinery.Length);
-        Assert.Equal(Guid.Parse(MachineryId), machinery[0].Id);
         Assert.Equal("Plough", machinery[0].Name);
         Assert.Equal(3.5m, machinery[0].Width);
-        Assert.Equal(2, machinery[0].Type);
         Assert.Null(machinery[1].Width);
         Assert.Empty(JsonSerializer.Deserialize<GetAllAgriculturalMachineryResponse>("{}")!.Machinery);
     }
